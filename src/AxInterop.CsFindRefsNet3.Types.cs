@@ -265,4 +265,732 @@ namespace AxCsFindRefsNet10 {
         
         void ClearAll();
     }
+    
+    
+    /// <summary>
+    /// __DocCrossRefs_Event
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(__DocCrossRefs), typeof(__DocCrossRefs_EventProvider))]
+    public interface __DocCrossRefs_Event {
+        
+        void add_FindMenuPopupAsked(__DocCrossRefs_FindMenuPopupAskedEventHandler TempDelegate);
+        
+        void remove_FindMenuPopupAsked(__DocCrossRefs_FindMenuPopupAskedEventHandler TempDelegate);
+        
+        void add_FindNewAsked(__DocCrossRefs_FindNewAskedEventHandler TempDelegate);
+        
+        void remove_FindNewAsked(__DocCrossRefs_FindNewAskedEventHandler TempDelegate);
+        
+        void add_FindSelectInCode(__DocCrossRefs_FindSelectInCodeEventHandler TempDelegate);
+        
+        void remove_FindSelectInCode(__DocCrossRefs_FindSelectInCodeEventHandler TempDelegate);
+        
+        void add_NewFind(__DocCrossRefs_NewFindEventHandler TempDelegate);
+        
+        void remove_NewFind(__DocCrossRefs_NewFindEventHandler TempDelegate);
+        
+        void add_Refresh(__DocCrossRefs_RefreshEventHandler TempDelegate);
+        
+        void remove_Refresh(__DocCrossRefs_RefreshEventHandler TempDelegate);
+        
+        void add_CollapseAll(__DocCrossRefs_CollapseAllEventHandler TempDelegate);
+        
+        void remove_CollapseAll(__DocCrossRefs_CollapseAllEventHandler TempDelegate);
+        
+        void add_ExpandAll(__DocCrossRefs_ExpandAllEventHandler TempDelegate);
+        
+        void remove_ExpandAll(__DocCrossRefs_ExpandAllEventHandler TempDelegate);
+        
+        void add_HistorySearch(__DocCrossRefs_HistorySearchEventHandler TempDelegate);
+        
+        void remove_HistorySearch(__DocCrossRefs_HistorySearchEventHandler TempDelegate);
+        
+        void add_Highlight(__DocCrossRefs_HighlightEventHandler TempDelegate);
+        
+        void remove_Highlight(__DocCrossRefs_HighlightEventHandler TempDelegate);
+        
+        void add_ClearAll(__DocCrossRefs_ClearAllEventHandler TempDelegate);
+        
+        void remove_ClearAll(__DocCrossRefs_ClearAllEventHandler TempDelegate);
+    }
+    
+    
+    /// <summary>
+    /// __DocCrossRefs_EventProvider
+    /// </summary>
+    internal sealed class __DocCrossRefs_EventProvider : __DocCrossRefs_Event, System.IDisposable {
+        
+        private System.WeakReference m_wkConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.Init
+        /// </summary>
+        private void Init() {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
+            System.Guid CLSID_ConnectionPoint = new System.Guid(new byte[] {
+                        254,
+                        206,
+                        129,
+                        43,
+                        117,
+                        232,
+                        189,
+                        66,
+                        171,
+                        174,
+                        185,
+                        144,
+                        198,
+                        26,
+                        58,
+                        137});
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref CLSID_ConnectionPoint, out tempConnectionPoint);
+            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_FindMenuPopupAsked
+        /// </summary>
+        public void add_FindMenuPopupAsked(__DocCrossRefs_FindMenuPopupAskedEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_FindMenuPopupAskedDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_FindMenuPopupAsked
+        /// </summary>
+        public void remove_FindMenuPopupAsked(__DocCrossRefs_FindMenuPopupAskedEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_FindMenuPopupAskedDelegate != null) 
+                                        && TempEventSinkHelper.m_FindMenuPopupAskedDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_FindNewAsked
+        /// </summary>
+        public void add_FindNewAsked(__DocCrossRefs_FindNewAskedEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_FindNewAskedDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_FindNewAsked
+        /// </summary>
+        public void remove_FindNewAsked(__DocCrossRefs_FindNewAskedEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_FindNewAskedDelegate != null) 
+                                        && TempEventSinkHelper.m_FindNewAskedDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_FindSelectInCode
+        /// </summary>
+        public void add_FindSelectInCode(__DocCrossRefs_FindSelectInCodeEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_FindSelectInCodeDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_FindSelectInCode
+        /// </summary>
+        public void remove_FindSelectInCode(__DocCrossRefs_FindSelectInCodeEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_FindSelectInCodeDelegate != null) 
+                                        && TempEventSinkHelper.m_FindSelectInCodeDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_NewFind
+        /// </summary>
+        public void add_NewFind(__DocCrossRefs_NewFindEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_NewFindDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_NewFind
+        /// </summary>
+        public void remove_NewFind(__DocCrossRefs_NewFindEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_NewFindDelegate != null) 
+                                        && TempEventSinkHelper.m_NewFindDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_Refresh
+        /// </summary>
+        public void add_Refresh(__DocCrossRefs_RefreshEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_RefreshDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_Refresh
+        /// </summary>
+        public void remove_Refresh(__DocCrossRefs_RefreshEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_RefreshDelegate != null) 
+                                        && TempEventSinkHelper.m_RefreshDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_CollapseAll
+        /// </summary>
+        public void add_CollapseAll(__DocCrossRefs_CollapseAllEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_CollapseAllDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_CollapseAll
+        /// </summary>
+        public void remove_CollapseAll(__DocCrossRefs_CollapseAllEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_CollapseAllDelegate != null) 
+                                        && TempEventSinkHelper.m_CollapseAllDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_ExpandAll
+        /// </summary>
+        public void add_ExpandAll(__DocCrossRefs_ExpandAllEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_ExpandAllDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_ExpandAll
+        /// </summary>
+        public void remove_ExpandAll(__DocCrossRefs_ExpandAllEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_ExpandAllDelegate != null) 
+                                        && TempEventSinkHelper.m_ExpandAllDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_HistorySearch
+        /// </summary>
+        public void add_HistorySearch(__DocCrossRefs_HistorySearchEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_HistorySearchDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_HistorySearch
+        /// </summary>
+        public void remove_HistorySearch(__DocCrossRefs_HistorySearchEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_HistorySearchDelegate != null) 
+                                        && TempEventSinkHelper.m_HistorySearchDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_Highlight
+        /// </summary>
+        public void add_Highlight(__DocCrossRefs_HighlightEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_HighlightDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_Highlight
+        /// </summary>
+        public void remove_Highlight(__DocCrossRefs_HighlightEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_HighlightDelegate != null) 
+                                        && TempEventSinkHelper.m_HighlightDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.add_ClearAll
+        /// </summary>
+        public void add_ClearAll(__DocCrossRefs_ClearAllEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint == null)) {
+                    Init();
+                }
+                __DocCrossRefs_SinkHelper TempEventSinkHelper = new __DocCrossRefs_SinkHelper();
+                int TempSinkHelperCookie = 0;
+                m_ConnectionPoint.Advise(TempEventSinkHelper, out TempSinkHelperCookie);
+                TempEventSinkHelper.m_dwCookie = TempSinkHelperCookie;
+                TempEventSinkHelper.m_ClearAllDelegate = TempDelegate;
+                m_aEventSinkHelpers.Add(TempEventSinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.remove_ClearAll
+        /// </summary>
+        public void remove_ClearAll(__DocCrossRefs_ClearAllEventHandler TempDelegate) {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_aEventSinkHelpers != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            if (((TempEventSinkHelper.m_ClearAllDelegate != null) 
+                                        && TempEventSinkHelper.m_ClearAllDelegate.Equals(TempDelegate))) {
+                                m_aEventSinkHelpers.RemoveAt(intEventSinkHelperIndex);
+                                m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                                if ((intEventSinkHelperCount != 1)) {
+                                    break;
+                                }
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        public __DocCrossRefs_EventProvider(object container) {
+            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
+        }
+        
+        /// <summary>
+        /// __DocCrossRefs_EventProvider.Finalize
+        /// </summary>
+        public void Finalize() {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((m_ConnectionPoint != null)) {
+                    int intEventSinkHelperCount = m_aEventSinkHelpers.Count;
+                    int intEventSinkHelperIndex = 0;
+                    if ((0 < intEventSinkHelperCount)) {
+                        for (
+                                ; true; 
+                                intEventSinkHelperIndex = (intEventSinkHelperIndex + 1)) {
+                            __DocCrossRefs_SinkHelper TempEventSinkHelper = ((__DocCrossRefs_SinkHelper)(m_aEventSinkHelpers[intEventSinkHelperIndex]));
+                            m_ConnectionPoint.Unadvise(TempEventSinkHelper.m_dwCookie);
+                            if ((intEventSinkHelperIndex 
+                                        == (intEventSinkHelperCount - 1))) {
+                                break;
+                            }
+                        }
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        
+        public void Dispose() {
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using AxCsFindRefsNet10;
@@ -75,6 +76,84 @@ public class EventTests {
 
         Assert.Equal(12, row);
         AssertAnswered(menu);
+    }
+
+    [Fact]
+    public void DocCrossRefsEventsEachReachTheirOwnHandlerAndAnswersComeBack() {
+        var control = new ActiveXControl(typeof(__DocCrossRefs));
+        var events = control.Events<__DocCrossRefs_Event>();
+        var log = new List<string>();
+        var context = new object();
+        __DocCrossRefs_FindMenuPopupAskedEventHandler findMenuPopupAsked = (ref jgexHitTestConstants h, ref bool addNote, ref int items, ref bool allowHighlight, ref string text) => {
+            log.Add("FindMenuPopupAsked " + h);
+            addNote = true;
+            items = 3;
+            allowHighlight = false;
+            text += "!";
+        };
+        __DocCrossRefs_FindNewAskedEventHandler findNewAsked = () => log.Add("FindNewAsked");
+        __DocCrossRefs_FindSelectInCodeEventHandler findSelectInCode = (ref object o) => { log.Add("FindSelectInCode"); o = context; };
+        __DocCrossRefs_NewFindEventHandler newFind = (ref string s) => { log.Add("NewFind"); s += " new"; };
+        __DocCrossRefs_RefreshEventHandler refresh = (ref string s) => { log.Add("Refresh"); s += " refreshed"; };
+        __DocCrossRefs_CollapseAllEventHandler collapseAll = (ref string s) => { log.Add("CollapseAll"); s += " collapsed"; };
+        __DocCrossRefs_ExpandAllEventHandler expandAll = (ref string s) => { log.Add("ExpandAll"); s += " expanded"; };
+        __DocCrossRefs_HistorySearchEventHandler historySearch = item => log.Add("HistorySearch " + item);
+        __DocCrossRefs_HighlightEventHandler highlight = (ref bool resume) => { log.Add("Highlight"); resume = !resume; };
+        __DocCrossRefs_ClearAllEventHandler clearAll = () => log.Add("ClearAll");
+        events.add_FindMenuPopupAsked(findMenuPopupAsked);
+        events.add_FindNewAsked(findNewAsked);
+        events.add_FindSelectInCode(findSelectInCode);
+        events.add_NewFind(newFind);
+        events.add_Refresh(refresh);
+        events.add_CollapseAll(collapseAll);
+        events.add_ExpandAll(expandAll);
+        events.add_HistorySearch(historySearch);
+        events.add_Highlight(highlight);
+        events.add_ClearAll(clearAll);
+
+        var hit = jgexHitTestConstants.jgexHTRowHeader;
+        bool menuAddNote = false, menuHighlight = true, resumeHighlight = true;
+        int menuItems = 0;
+        string menuText = "abc", newFindText = "p", refreshText = "p", collapseText = "p", expandText = "p";
+        object selected = null;
+        var raises = new (string Handler, Action<__DocCrossRefs> Call)[] {
+            ("FindMenuPopupAsked jgexHTRowHeader", sink => sink.FindMenuPopupAsked(ref hit, ref menuAddNote, ref menuItems, ref menuHighlight, ref menuText)),
+            ("FindNewAsked", sink => sink.FindNewAsked()),
+            ("FindSelectInCode", sink => sink.FindSelectInCode(ref selected)),
+            ("NewFind", sink => sink.NewFind(ref newFindText)),
+            ("Refresh", sink => sink.Refresh(ref refreshText)),
+            ("CollapseAll", sink => sink.CollapseAll(ref collapseText)),
+            ("ExpandAll", sink => sink.ExpandAll(ref expandText)),
+            ("HistorySearch 7", sink => sink.HistorySearch(7)),
+            ("Highlight", sink => sink.Highlight(ref resumeHighlight)),
+            ("ClearAll", sink => sink.ClearAll()),
+        };
+        foreach (var raise in raises) {
+            log.Clear();
+            control.Raise(raise.Call);
+            Assert.Equal(new[] { raise.Handler }, log);
+        }
+        Assert.Equal(new object[] { true, 3, false, "abc!" }, new object[] { menuAddNote, menuItems, menuHighlight, menuText });
+        Assert.Same(context, selected);
+        Assert.Equal(new[] { "p new", "p refreshed", "p collapsed", "p expanded" }, new[] { newFindText, refreshText, collapseText, expandText });
+        Assert.False(resumeHighlight);
+
+        events.remove_FindMenuPopupAsked(findMenuPopupAsked);
+        events.remove_FindNewAsked(findNewAsked);
+        events.remove_FindSelectInCode(findSelectInCode);
+        events.remove_NewFind(newFind);
+        events.remove_Refresh(refresh);
+        events.remove_CollapseAll(collapseAll);
+        events.remove_ExpandAll(expandAll);
+        events.remove_HistorySearch(historySearch);
+        events.remove_Highlight(highlight);
+        events.remove_ClearAll(clearAll);
+        log.Clear();
+        foreach (var raise in raises) {
+            control.Raise(raise.Call);
+        }
+        Assert.Empty(log);
+        Assert.Equal(0, control.AdvisedSinks);
     }
 
     // The rules below are shared by the three two-event providers, so they are checked once, on CRevStr's.
